@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SoundToggler : MonoBehaviour
+{
+	public SoundToggler()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}
