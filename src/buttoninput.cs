@@ -347,9 +347,6 @@ public class buttoninput : MonoBehaviour
                     if (NitroButton.HitTest(touch.position) && NitroButton.enabled == true && allowNitro == true)
                     {
                         ButtonAudio.Play();
-                        playercar_script.EngineTorque = 1200;
-                        playercar_script.MaxEngineRPM = 6000;
-                        playercar_script.MinEngineRPM = 5000;
                         StartCoroutine_Auto(waitAndStopNitro());
                     }
 
@@ -589,20 +586,26 @@ public class buttoninput : MonoBehaviour
     }
 
     /// <summary>
-    /// Boost lasts 10 seconds of scaled time. After that the car is set back to 600 torque and a
-    /// 1000–3000 RPM range, not to whatever values it had before.
+    /// Boost lasts 10 seconds of scaled time. After that the car gets back the torque and RPM range
+    /// it had before the boost.
     /// </summary>
     public System.Collections.IEnumerator waitAndStopNitro()
     {
+        float torque = playercar_script.EngineTorque;
+        float maxRPM = playercar_script.MaxEngineRPM;
+        float minRPM = playercar_script.MinEngineRPM;
+        playercar_script.EngineTorque = 1200;
+        playercar_script.MaxEngineRPM = 6000;
+        playercar_script.MinEngineRPM = 5000;
         // Started first so that allowNitro becomes false at once, because a coroutine runs up to
         // its first yield right away. A second touch in the same frame therefore cannot stack
         // another boost.
         StartCoroutine_Auto(waitAndEnableNitroButton());
         nitroAnim.emit = true;
         yield return new WaitForSeconds(10);
-        playercar_script.EngineTorque = 600;
-        playercar_script.MaxEngineRPM = 3000;
-        playercar_script.MinEngineRPM = 1000;
+        playercar_script.EngineTorque = torque;
+        playercar_script.MaxEngineRPM = maxRPM;
+        playercar_script.MinEngineRPM = minRPM;
         nitroAnim.emit = false;
     }
 

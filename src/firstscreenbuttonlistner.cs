@@ -661,10 +661,8 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 			UnityEngine.Touch touch = UnityEngine.Input.GetTouch(0);
 			if (touch.phase == UnityEngine.TouchPhase.Began)
 			{
-				// The intro tap is a separate if, not part of the else-if chain below. On that
-				// same tap the start button is already enabled again, so the next check runs as
-				// well; if the start button's area overlaps the tap, the track screen opens
-				// immediately.
+				// The intro tap heads the else-if chain below, so the tap that leaves the intro
+				// presses none of the buttons it has just enabled.
 				if (this.FirstScreen.enabled == Run && this.FirstScreen.HitTest(touch.position) && firstscreenbuttonlistner.isFirstTime)
 				{
 					UnityEngine.MonoBehaviour.print("StartButton Clicked");
@@ -686,6 +684,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 				}
 				// The remaining checks form one else-if chain, so one tap triggers at most one
 				// button, and buttons higher in the chain win where areas overlap.
+				else
 				if (this.startButton.enabled == Run && this.startButton.HitTest(touch.position))
 				{
 					UnityEngine.MonoBehaviour.print("StartButton Clicked");
