@@ -119,8 +119,9 @@ public class Game
 				Frame(At(w[1], w[2], TouchPhase.Ended));
 				break;
 			case "hold":
-				Frame(At(w[1], w[2], TouchPhase.Began));
-				held = At(w[1], w[2], TouchPhase.Began).position;
+				Touch hold = At(w[1], w[2], TouchPhase.Began);
+				Frame(hold);
+				held = hold.position;
 				break;
 			case "release":
 				if (held == null)
@@ -220,6 +221,8 @@ public class Game
 	{
 		foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{
+			if (f.GetValue(script) != null)
+				continue;
 			Type t = f.FieldType;
 			object value = null;
 			if (t == typeof(Texture) || t == typeof(Texture2D) || t == typeof(Font) || t == typeof(AudioClip))
@@ -234,7 +237,7 @@ public class Game
 				value = GameObject.Find("Waypoints");
 			else if (t == typeof(Transform))
 				value = GameObject.Find("PlayerCar").transform;
-			if (value != null && f.GetValue(script) == null)
+			if (value != null)
 				f.SetValue(script, value);
 		}
 	}
