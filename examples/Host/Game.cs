@@ -42,7 +42,7 @@ public class Game
 			}
 			catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
 			{
-				Console.WriteLine("usage: tap X Y | hold X Y | release | wait S | tilt left|right | move NAME X Y Z | spin NAME RPM | hit NAME SPEED | show");
+				Console.WriteLine("usage: tap X Y | hold X Y | release | wait S | tilt left|right | move NAME X Y Z | spin NAME RPM | hit NAME SPEED | show | gizmos");
 			}
 		}
 	}
@@ -79,7 +79,7 @@ public class Game
 		}
 		else
 		{
-			Make("Race", typeof(buttoninput), typeof(controlbuttons), typeof(positiontracker));
+			Make("Race", typeof(buttoninput), typeof(controlbuttons), typeof(positiontracker), typeof(textfieldfortesting));
 			MakeAll(TrackTextures, typeof(GUITexture));
 			MakeAll(TrackTexts, typeof(GUIText));
 			GameObject camera = Make("Main Camera", typeof(Camera), typeof(SmoothFollowFromTop), typeof(SmoothFollowAndRotate), typeof(RotateAroundAnObject));
@@ -154,7 +154,11 @@ public class Game
 					Call(script, "OnCollisionEnter", collision);
 				break;
 			case "show":
+				Scripts().ForEach(s => { if (s.enabled) Call(s, "OnGUI"); });
 				Console.Write(Show());
+				break;
+			case "gizmos":
+				Scripts().ForEach(s => Call(s, "OnDrawGizmos"));
 				break;
 			default:
 				Console.WriteLine("unknown command: " + line);
@@ -282,7 +286,7 @@ public class Game
 	/// <summary>Ten waypoints on a circle of radius 200 round the start, 124 apart.</summary>
 	static void Waypoints()
 	{
-		Transform container = Make("Waypoints").transform;
+		Transform container = Make("Waypoints", typeof(DrawWaypointGizmos_Script)).transform;
 		for (int i = 0; i < 10; i++)
 		{
 			Transform waypoint = Make("Waypoint" + (i + 1)).transform;

@@ -83,14 +83,11 @@ public class OtherTests : HostTest
 	[Fact]
 	public void EditorAidsDrawWaypointsShowTuningFieldsAndSetAngularDrag()
 	{
-		Play("1");
-		GameObject waypoints = GameObject.Find("Waypoints");
-		((DrawWaypointGizmos_Script)waypoints.AddComponent(typeof(DrawWaypointGizmos_Script))).OnDrawGizmos();
+		Play("1", "gizmos", "show");
 		Assert.Equal(11, Regex.Matches(output.ToString(), "Sphere at").Count);
 		Assert.Contains("Sphere at (0.0, 0.0, 200.0) radius 1", output.ToString());
-
-		((textfieldfortesting)waypoints.AddComponent(typeof(textfieldfortesting))).OnGUI();
 		Assert.Equal(5, Regex.Matches(output.ToString(), "TextField").Count);
+		Assert.Contains("TextField (10, 10, 160, 25): 1600", output.ToString());
 		Assert.Contains("TextField (10, 200, 160, 25): 1000.0", output.ToString());
 
 		playercar_script car = Get<playercar_script>("PlayerCar");
