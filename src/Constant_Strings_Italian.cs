@@ -78,7 +78,7 @@ public class Constant_Strings_Italian : MonoBehaviour {
 		MAIN_MENU = "Schermata \nPrincipale";
 		PAUSED = "In pausa";
 		SPEED = "Velocit\u00e0";
-		KM_HR = "cm/ora";
+		KM_HR = "km/ora";
 		POSITION = "POS";
 		LAP = "Giro";
 		TOUCH_TO_START = "Toccare per avviare";

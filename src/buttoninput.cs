@@ -38,6 +38,8 @@ public class buttoninput : MonoBehaviour
     private GUITexture rightbutton;
     private GUITexture LevelStartButton;
     private GUITexture onetwothreego;
+    // Whether the countdown image was showing when the game was paused, so Resume can show it again.
+    private bool countdownShown;
 
     private Camera mainCamera;
 
@@ -374,6 +376,7 @@ public class buttoninput : MonoBehaviour
                         PauseButton.enabled = false;
                         LevelStartButton.enabled = false;
                         TOUCHTOSTART_TEXT.enabled = false;
+                        countdownShown = onetwothreego.enabled;
                         onetwothreego.enabled = false;
 
                         Restart.enabled = true;
@@ -411,6 +414,7 @@ public class buttoninput : MonoBehaviour
                         CarColor4.enabled = true;
                         PositionTrackBar.enabled = true;
                         PauseButton.enabled = true;
+                        onetwothreego.enabled = countdownShown;
                                                 
                         Restart.enabled = false;
                         Resume.enabled = false;

@@ -339,9 +339,8 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 		else
 		{
 			UnityEngine.MonoBehaviour.print("isfirsttime == false");
-			// Each stored flag is read, but both branches set levelallowed to true, so every track
-			// ends up selectable whatever the stored value. deactivateLevelButton then has nothing
-			// to grey out.
+			// Each stored flag is read: 1 opens the track, anything else keeps it locked, and
+			// deactivateLevelButton greys out the locked ones.
 			for (int i = 0; i < this.levelallowed.Length; i++)
 			{
 				int result;
@@ -349,7 +348,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 				if (result == 1)
 				this.levelallowed[i] = true;
 				else
-				this.levelallowed[i] = true;
+				this.levelallowed[i] = false;
 			}
 		}
 		this.deactivateLevelButton();

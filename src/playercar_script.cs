@@ -82,9 +82,13 @@ public class playercar_script : MonoBehaviour
 		
 		print ("Inside stopAfterSomeTime******");
 		int inputTorque = -1;
+		FrontLeftWheel.motorTorque =  EngineTorque / GearRatio[CurrentGear] * inputTorque;
+		FrontRightWheel.motorTorque =  EngineTorque / GearRatio[CurrentGear] * inputTorque;
 		Constant_Init.gamePaused = true;
 		yield return  new WaitForSeconds(1);
 		inputTorque = 0;
+		FrontLeftWheel.motorTorque =  EngineTorque / GearRatio[CurrentGear] * inputTorque;
+		FrontRightWheel.motorTorque =  EngineTorque / GearRatio[CurrentGear] * inputTorque;
 		yield return  new WaitForSeconds(1);
 		thisTransform.rigidbody.constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ;
 		

@@ -31,7 +31,7 @@ public class MenuTests : HostTest
 	}
 
 	[Fact]
-	public void FirstLaunchStoresTheTracksAndOpensOnlyTrackOne()
+	public void FirstLaunchStoresTheTracksAndOpensOnlyTrackOneThenLaterLaunchesReadThem()
 	{
 		string tracks = Play("0", "tap 500 400", "tap 150 50");
 		Assert.Equal(0, PlayerPrefs.GetInt("isfirsttime", 1));
@@ -40,6 +40,8 @@ public class MenuTests : HostTest
 		Assert.Contains("image level1: level1 ", tracks);
 		Assert.Contains("image level8: levelbuttondisabled7", tracks);
 
+		Assert.Contains("image level8: levelbuttondisabled7", Play("0", "tap 150 50"));
+		PlayerPrefs.SetInt("level8", 1);
 		Assert.Contains("image level8: level8 ", Play("0", "tap 150 50"));
 	}
 

@@ -66,6 +66,7 @@ public class RaceTests : HostTest
 		Assert.Equal(1, Time.timeScale);
 		Assert.Contains("image leftbutton", resumed);
 		Assert.DoesNotContain("Resume", resumed);
+		Assert.DoesNotContain("onetwothreego", resumed);
 
 		Do("tap 950 700", "tap 100 360");
 		Assert.Contains("LoadLevel 1", output.ToString());
@@ -73,6 +74,9 @@ public class RaceTests : HostTest
 		Do("tap 400 100", "wait 6", "tap 950 700", "tap 100 190");
 		Assert.Contains("LoadLevel 0", output.ToString());
 		Assert.Equal("0", game.scene);
+
+		Play("1", "tap 400 100", "wait 1", "tap 950 700");
+		Assert.Contains("image onetwothreego: oneNumber", Do("tap 100 540"));
 	}
 
 	[Fact]
