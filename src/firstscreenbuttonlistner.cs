@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 [System.Serializable]
 public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 {
@@ -124,7 +123,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 		// -1 means no language has been chosen yet. In that case the system language is used and
 		// nothing is saved; the language is only saved once the player taps a flag.
 		int thelang = UnityEngine.PlayerPrefs.GetInt("SelectedLang", - 1);
-		UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("Selected Lang int =", thelang));
+		UnityEngine.MonoBehaviour.print("Selected Lang int =" + thelang);
 		if (thelang == - 1)
 		Constant_Strings.setSystemLanguage();
 		else
@@ -316,7 +315,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 		this.levelallowed[5] = false;
 		this.levelallowed[6] = false;
 		this.levelallowed[7] = false;
-		UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("isfirsttime = ", UnityEngine.PlayerPrefs.GetInt("isfirsttime", 1)));
+		UnityEngine.MonoBehaviour.print("isfirsttime = " + UnityEngine.PlayerPrefs.GetInt("isfirsttime", 1));
 		// The stored "isfirsttime" flag is separate from the static isFirstTime field. The stored
 		// flag survives app restarts and seeds the per-track keys once. The static field only
 		// lasts for the process and decides whether the intro screen shows.
