@@ -652,7 +652,6 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void  Update()
 	{
-		bool Run = true;
 		int fingerCount = UnityEngine.Input.touchCount;
 		if (fingerCount > 0)
 		{
@@ -661,7 +660,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 			{
 				// The intro tap heads the else-if chain below, so the tap that leaves the intro
 				// presses none of the buttons it has just enabled.
-				if (this.FirstScreen.enabled == Run && this.FirstScreen.HitTest(touch.position) && firstscreenbuttonlistner.isFirstTime)
+				if (this.FirstScreen.enabled && this.FirstScreen.HitTest(touch.position) && firstscreenbuttonlistner.isFirstTime)
 				{
 					UnityEngine.MonoBehaviour.print("StartButton Clicked");
 					this.audio.Play();
@@ -683,7 +682,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 				// The remaining checks form one else-if chain, so one tap triggers at most one
 				// button, and buttons higher in the chain win where areas overlap.
 				else
-				if (this.startButton.enabled == Run && this.startButton.HitTest(touch.position))
+				if (this.startButton.enabled && this.startButton.HitTest(touch.position))
 				{
 					UnityEngine.MonoBehaviour.print("StartButton Clicked");
 					this.audio.Play();
@@ -729,7 +728,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					}
 				}
 				else
-				if (this.levelbacktomainmenu.enabled == Run && this.levelbacktomainmenu.HitTest(touch.position))
+				if (this.levelbacktomainmenu.enabled && this.levelbacktomainmenu.HitTest(touch.position))
 				{
 					this.audio.Play();
 					this.title.enabled = true;
@@ -763,7 +762,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.SELECTTRACK_TEXT.enabled = false;
 				}
 				else
-				if (this.unlockallback.enabled == Run && this.unlockallback.HitTest(touch.position))
+				if (this.unlockallback.enabled && this.unlockallback.HitTest(touch.position))
 				{
 					this.audio.Play();
 					this.title.enabled = true;
@@ -783,10 +782,10 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.unlockallback.enabled = false;
 				}
 				else
-				if (this.unlockallfreelevel.enabled == Run && this.unlockallfreelevel.HitTest(touch.position))
+				if (this.unlockallfreelevel.enabled && this.unlockallfreelevel.HitTest(touch.position))
 				this.loadlevel(0, 1, this.level[0]);
 				else
-				if (this.unlockallbutton.enabled == Run && this.unlockallbutton.HitTest(touch.position))
+				if (this.unlockallbutton.enabled && this.unlockallbutton.HitTest(touch.position))
 				{
 					this.audio.Play();
 					this.title.enabled = true;
@@ -806,7 +805,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.unlockallback.enabled = false;
 				}
 				else
-				if (this.optionsButton.enabled == Run && this.optionsButton.HitTest(touch.position))
+				if (this.optionsButton.enabled && this.optionsButton.HitTest(touch.position))
 				{
 					this.audio.Play();
 					this.title.enabled = false;
@@ -846,7 +845,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.selectedColor.enabled = true;
 				}
 				else
-				if (this.helpButton.enabled == Run && this.helpButton.HitTest(touch.position))
+				if (this.helpButton.enabled && this.helpButton.HitTest(touch.position))
 				{
 					this.audio.Play();
 					this.title.enabled = false;
@@ -867,7 +866,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.START_TEXT.enabled = false;
 				}
 				else
-				if (this.MoreAppButton.enabled == Run && this.MoreAppButton.HitTest(touch.position))
+				if (this.MoreAppButton.enabled && this.MoreAppButton.HitTest(touch.position))
 				{
 					this.audio.Play();
 					this.title.enabled = false;
@@ -892,7 +891,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					StartCoroutine(this.animateAppStoreButton());
 				}
 				else
-				if (this.MoreAppBackButton.enabled == Run && this.MoreAppBackButton.HitTest(touch.position))
+				if (this.MoreAppBackButton.enabled && this.MoreAppBackButton.HitTest(touch.position))
 				{
 					this.audio.Play();
 					this.title.enabled = true;
@@ -913,7 +912,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.MoreAppScreen.enabled = false;
 				}
 				else
-				if (this.MoreAppRightButton.enabled == Run && this.MoreAppRightButton.HitTest(touch.position))
+				if (this.MoreAppRightButton.enabled && this.MoreAppRightButton.HitTest(touch.position))
 				{
 					this.audio.Play();
 					this.moreAppSelectedIndex++;
@@ -929,7 +928,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					}
 				}
 				else
-				if (this.MoreAppLeftButton.enabled == Run && this.MoreAppLeftButton.HitTest(touch.position))
+				if (this.MoreAppLeftButton.enabled && this.MoreAppLeftButton.HitTest(touch.position))
 				{
 					this.audio.Play();
 					this.moreAppSelectedIndex--;
@@ -942,7 +941,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					}
 				}
 				else
-				if (this.helpScreen.enabled == Run && this.helpScreen.HitTest(touch.position))
+				if (this.helpScreen.enabled && this.helpScreen.HitTest(touch.position))
 				{
 					this.audio.Play();
 					this.title.enabled = true;
@@ -964,7 +963,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.START_TEXT.enabled = true;
 				}
 				else
-				if (this.BackButton.enabled == Run && this.BackButton.HitTest(touch.position))
+				if (this.BackButton.enabled && this.BackButton.HitTest(touch.position))
 				{
 					this.audio.Play();
 					this.Color1.enabled = false;
@@ -1005,34 +1004,34 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.START_TEXT.enabled = true;
 				}
 				else
-				if (this.AppStoreButton.enabled == Run && this.AppStoreButton.HitTest(touch.position))
+				if (this.AppStoreButton.enabled && this.AppStoreButton.HitTest(touch.position))
 				UnityEngine.Application.OpenURL(firstscreenbuttonlistner.moreAppURL[this.moreAppSelectedIndex]);
 				else
-				if (this.level[0].enabled == Run && this.level[0].HitTest(touch.position) && this.levelallowed[0] == Run)
+				if (this.level[0].enabled && this.level[0].HitTest(touch.position) && this.levelallowed[0])
 				this.loadlevel(0, 1, this.level[0]);
 				else
-				if (this.level[1].enabled == Run && this.level[1].HitTest(touch.position) && this.levelallowed[1] == Run)
+				if (this.level[1].enabled && this.level[1].HitTest(touch.position) && this.levelallowed[1])
 				this.loadlevel(1, 2, this.level[1]);
 				else
-				if (this.level[2].enabled == Run && this.level[2].HitTest(touch.position) && this.levelallowed[2] == Run)
+				if (this.level[2].enabled && this.level[2].HitTest(touch.position) && this.levelallowed[2])
 				this.loadlevel(2, 3, this.level[2]);
 				else
-				if (this.level[3].enabled == Run && this.level[3].HitTest(touch.position) && this.levelallowed[3] == Run)
+				if (this.level[3].enabled && this.level[3].HitTest(touch.position) && this.levelallowed[3])
 				this.loadlevel(3, 4, this.level[3]);
 				else
-				if (this.level[4].enabled == Run && this.level[4].HitTest(touch.position) && this.levelallowed[4] == Run)
+				if (this.level[4].enabled && this.level[4].HitTest(touch.position) && this.levelallowed[4])
 				this.loadlevel(4, 5, this.level[4]);
 				else
-				if (this.level[5].enabled == Run && this.level[5].HitTest(touch.position) && this.levelallowed[5] == Run)
+				if (this.level[5].enabled && this.level[5].HitTest(touch.position) && this.levelallowed[5])
 				this.loadlevel(5, 6, this.level[5]);
 				else
-				if (this.level[6].enabled == Run && this.level[6].HitTest(touch.position) && this.levelallowed[6] == Run)
+				if (this.level[6].enabled && this.level[6].HitTest(touch.position) && this.levelallowed[6])
 				this.loadlevel(6, 7, this.level[6]);
 				else
-				if (this.level[7].enabled == Run && this.level[7].HitTest(touch.position) && this.levelallowed[7] == Run)
+				if (this.level[7].enabled && this.level[7].HitTest(touch.position) && this.levelallowed[7])
 				this.loadlevel(7, 8, this.level[7]);
 				else
-				if (this.Color1.enabled == Run && this.Color1.HitTest(touch.position))
+				if (this.Color1.enabled && this.Color1.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = Color1");
@@ -1040,7 +1039,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.setSelectedColor();
 				}
 				else
-				if (this.Color2.enabled == Run && this.Color2.HitTest(touch.position))
+				if (this.Color2.enabled && this.Color2.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = Color2");
@@ -1048,7 +1047,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.setSelectedColor();
 				}
 				else
-				if (this.Color3.enabled == Run && this.Color3.HitTest(touch.position))
+				if (this.Color3.enabled && this.Color3.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = Color3");
@@ -1056,7 +1055,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.setSelectedColor();
 				}
 				else
-				if (this.Color4.enabled == Run && this.Color4.HitTest(touch.position))
+				if (this.Color4.enabled && this.Color4.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = Color4");
@@ -1064,7 +1063,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.setSelectedColor();
 				}
 				else
-				if (this.english.enabled == Run && this.english.HitTest(touch.position))
+				if (this.english.enabled && this.english.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = english");
@@ -1075,7 +1074,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.setSelectedLang();
 				}
 				else
-				if (this.frence.enabled == Run && this.frence.HitTest(touch.position))
+				if (this.frence.enabled && this.frence.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = frence");
@@ -1084,7 +1083,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.setSelectedLang();
 				}
 				else
-				if (this.germany.enabled == Run && this.germany.HitTest(touch.position))
+				if (this.germany.enabled && this.germany.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = germany");
@@ -1093,7 +1092,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.setSelectedLang();
 				}
 				else
-				if (this.dansk.enabled == Run && this.dansk.HitTest(touch.position))
+				if (this.dansk.enabled && this.dansk.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = dansk");
@@ -1102,7 +1101,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.setSelectedLang();
 				}
 				else
-				if (this.netherlands.enabled == Run && this.netherlands.HitTest(touch.position))
+				if (this.netherlands.enabled && this.netherlands.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = netherlands");
@@ -1111,7 +1110,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.setSelectedLang();
 				}
 				else
-				if (this.italy.enabled == Run && this.italy.HitTest(touch.position))
+				if (this.italy.enabled && this.italy.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = italy");
@@ -1120,7 +1119,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.setSelectedLang();
 				}
 				else
-				if (this.spain.enabled == Run && this.spain.HitTest(touch.position))
+				if (this.spain.enabled && this.spain.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = spain");
@@ -1129,7 +1128,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 					this.setSelectedLang();
 				}
 				else
-				if (this.portuguese.enabled == Run && this.portuguese.HitTest(touch.position))
+				if (this.portuguese.enabled && this.portuguese.HitTest(touch.position))
 				{
 					this.audio.Play();
 					UnityEngine.MonoBehaviour.print("Pressed = portuguese");
