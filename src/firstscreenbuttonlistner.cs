@@ -133,85 +133,82 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 		// Every lookup below uses GameObject.Find with an exact scene object name. A renamed or
 		// missing object makes Find return null, and Start then throws at that line, so the menu
 		// never finishes setting up.
-		this.carRenderer = ((UnityEngine.Renderer) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("ComputerCar1")).GetComponent(typeof(UnityEngine.Renderer)));
-		this.title = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("Title")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.tbackground = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("tbackground")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.FirstScreen = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("FirstScreen")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.startButton = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("StartButton")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.optionsButton = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("OptionsButton")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.helpButton = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("HelpButton")).GetComponent(typeof(UnityEngine.GUITexture)));
-		// This local shadows the title field and is not used afterwards; the field was already set
-		// from the same object two lines above.
-		UnityEngine.Component title = ((UnityEngine.GameObject) UnityEngine.GameObject.Find("Title")).GetComponent(typeof(UnityEngine.GUITexture));
-		this.helpScreen = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("HelpScreen")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.Help_Title = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("Help_Title")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.HELP1_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("HELP1_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.HELP2_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("HELP2_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.HELP3_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("HELP3_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.HELP4_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("HELP4_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.TRACK1_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("TRACK1_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.TRACK2_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("TRACK2_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.TRACK3_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("TRACK3_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.TRACK4_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("TRACK4_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.TRACK5_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("TRACK5_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.TRACK6_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("TRACK6_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.TRACK7_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("TRACK7_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.TRACK8_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("TRACK8_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.HELP_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("HELP_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.MOREAPPS_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("MOREAPPS_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.OPTIONS_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("OPTIONS_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.SELECTTRACK_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("SELECTTRACK_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.START_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("START_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.TOUCHTOSTART_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("TOUCHTOSTART_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.Color1 = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("Color1")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.Color2 = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("Color2")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.Color3 = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("Color3")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.Color4 = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("Color4")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.BackButton = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("BackButton")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.level[0] = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("level1")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.level[1] = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("level2")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.level[2] = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("level3")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.level[3] = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("level4")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.level[4] = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("level5")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.level[5] = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("level6")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.level[6] = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("level7")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.level[7] = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("level8")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.levelbacktomainmenu = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("levelbacktomainmenu")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.english = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("english")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.frence = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("frence")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.germany = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("germany")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.dansk = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("dansk")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.netherlands = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("netherlands")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.italy = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("italy")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.spain = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("spain")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.portuguese = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("portuguese")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.selectedLang = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("selectedLang")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.selectedColor = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("selectedColor")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.ENGLISH_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("ENGLISH_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.FRENCE_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("FRENCE_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.GERMANY_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("GERMANY_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.DANSK_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("DANSK_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.NETHERLANDS_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("NETHERLANDS_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.ITALY_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("ITALY_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.SPAIN_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("SPAIN_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.PORTUGUESE_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("PORTUGUESE_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.SELECTCAR_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("SELECTCAR_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.SELECTLANG_TEXT = ((UnityEngine.GUIText) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("SELECTLANG_TEXT")).GetComponent(typeof(UnityEngine.GUIText)));
-		this.AppStoreButton = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("AppStoreButton")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.MoreAppBackButton = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("MoreAppBackButton")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.MoreAppLeftButton = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("MoreAppLeftButton")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.MoreAppRightButton = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("MoreAppRightButton")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.MoreAppScreen = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("MoreAppScreen")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.MoreAppButton = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("MoreAppButton")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.unlockallbutton = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("unlockallbutton")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.unlockallfreelevel = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("unlockallfreelevel")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.unlockalltitle = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("unlockalltitle")).GetComponent(typeof(UnityEngine.GUITexture)));
-		this.unlockallback = ((UnityEngine.GUITexture) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("unlockallback")).GetComponent(typeof(UnityEngine.GUITexture)));
+		this.carRenderer = (UnityEngine.Renderer) UnityEngine.GameObject.Find("ComputerCar1").GetComponent(typeof(UnityEngine.Renderer));
+		this.title = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("Title").GetComponent(typeof(UnityEngine.GUITexture));
+		this.tbackground = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("tbackground").GetComponent(typeof(UnityEngine.GUITexture));
+		this.FirstScreen = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("FirstScreen").GetComponent(typeof(UnityEngine.GUITexture));
+		this.startButton = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("StartButton").GetComponent(typeof(UnityEngine.GUITexture));
+		this.optionsButton = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("OptionsButton").GetComponent(typeof(UnityEngine.GUITexture));
+		this.helpButton = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("HelpButton").GetComponent(typeof(UnityEngine.GUITexture));
+		this.helpScreen = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("HelpScreen").GetComponent(typeof(UnityEngine.GUITexture));
+		this.Help_Title = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("Help_Title").GetComponent(typeof(UnityEngine.GUITexture));
+		this.HELP1_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("HELP1_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.HELP2_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("HELP2_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.HELP3_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("HELP3_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.HELP4_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("HELP4_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.TRACK1_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("TRACK1_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.TRACK2_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("TRACK2_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.TRACK3_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("TRACK3_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.TRACK4_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("TRACK4_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.TRACK5_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("TRACK5_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.TRACK6_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("TRACK6_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.TRACK7_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("TRACK7_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.TRACK8_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("TRACK8_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.HELP_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("HELP_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.MOREAPPS_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("MOREAPPS_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.OPTIONS_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("OPTIONS_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.SELECTTRACK_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("SELECTTRACK_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.START_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("START_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.TOUCHTOSTART_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("TOUCHTOSTART_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.Color1 = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("Color1").GetComponent(typeof(UnityEngine.GUITexture));
+		this.Color2 = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("Color2").GetComponent(typeof(UnityEngine.GUITexture));
+		this.Color3 = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("Color3").GetComponent(typeof(UnityEngine.GUITexture));
+		this.Color4 = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("Color4").GetComponent(typeof(UnityEngine.GUITexture));
+		this.BackButton = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("BackButton").GetComponent(typeof(UnityEngine.GUITexture));
+		this.level[0] = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("level1").GetComponent(typeof(UnityEngine.GUITexture));
+		this.level[1] = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("level2").GetComponent(typeof(UnityEngine.GUITexture));
+		this.level[2] = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("level3").GetComponent(typeof(UnityEngine.GUITexture));
+		this.level[3] = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("level4").GetComponent(typeof(UnityEngine.GUITexture));
+		this.level[4] = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("level5").GetComponent(typeof(UnityEngine.GUITexture));
+		this.level[5] = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("level6").GetComponent(typeof(UnityEngine.GUITexture));
+		this.level[6] = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("level7").GetComponent(typeof(UnityEngine.GUITexture));
+		this.level[7] = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("level8").GetComponent(typeof(UnityEngine.GUITexture));
+		this.levelbacktomainmenu = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("levelbacktomainmenu").GetComponent(typeof(UnityEngine.GUITexture));
+		this.english = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("english").GetComponent(typeof(UnityEngine.GUITexture));
+		this.frence = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("frence").GetComponent(typeof(UnityEngine.GUITexture));
+		this.germany = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("germany").GetComponent(typeof(UnityEngine.GUITexture));
+		this.dansk = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("dansk").GetComponent(typeof(UnityEngine.GUITexture));
+		this.netherlands = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("netherlands").GetComponent(typeof(UnityEngine.GUITexture));
+		this.italy = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("italy").GetComponent(typeof(UnityEngine.GUITexture));
+		this.spain = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("spain").GetComponent(typeof(UnityEngine.GUITexture));
+		this.portuguese = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("portuguese").GetComponent(typeof(UnityEngine.GUITexture));
+		this.selectedLang = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("selectedLang").GetComponent(typeof(UnityEngine.GUITexture));
+		this.selectedColor = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("selectedColor").GetComponent(typeof(UnityEngine.GUITexture));
+		this.ENGLISH_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("ENGLISH_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.FRENCE_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("FRENCE_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.GERMANY_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("GERMANY_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.DANSK_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("DANSK_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.NETHERLANDS_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("NETHERLANDS_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.ITALY_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("ITALY_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.SPAIN_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("SPAIN_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.PORTUGUESE_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("PORTUGUESE_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.SELECTCAR_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("SELECTCAR_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.SELECTLANG_TEXT = (UnityEngine.GUIText) UnityEngine.GameObject.Find("SELECTLANG_TEXT").GetComponent(typeof(UnityEngine.GUIText));
+		this.AppStoreButton = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("AppStoreButton").GetComponent(typeof(UnityEngine.GUITexture));
+		this.MoreAppBackButton = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("MoreAppBackButton").GetComponent(typeof(UnityEngine.GUITexture));
+		this.MoreAppLeftButton = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("MoreAppLeftButton").GetComponent(typeof(UnityEngine.GUITexture));
+		this.MoreAppRightButton = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("MoreAppRightButton").GetComponent(typeof(UnityEngine.GUITexture));
+		this.MoreAppScreen = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("MoreAppScreen").GetComponent(typeof(UnityEngine.GUITexture));
+		this.MoreAppButton = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("MoreAppButton").GetComponent(typeof(UnityEngine.GUITexture));
+		this.unlockallbutton = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("unlockallbutton").GetComponent(typeof(UnityEngine.GUITexture));
+		this.unlockallfreelevel = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("unlockallfreelevel").GetComponent(typeof(UnityEngine.GUITexture));
+		this.unlockalltitle = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("unlockalltitle").GetComponent(typeof(UnityEngine.GUITexture));
+		this.unlockallback = (UnityEngine.GUITexture) UnityEngine.GameObject.Find("unlockallback").GetComponent(typeof(UnityEngine.GUITexture));
 		// Both sounds come from objects looked up by name: the intro music from FirstScreen and
 		// the menu music from ComputerCar1. Only one of the two is started, depending on
 		// isFirstTime.
-		this.launchMusic = ((UnityEngine.AudioSource) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("FirstScreen")).GetComponent(typeof(UnityEngine.AudioSource)));
-		this.backgroundMusic = ((UnityEngine.AudioSource) ((UnityEngine.GameObject) UnityEngine.GameObject.Find("ComputerCar1")).GetComponent(typeof(UnityEngine.AudioSource)));
+		this.launchMusic = (UnityEngine.AudioSource) UnityEngine.GameObject.Find("FirstScreen").GetComponent(typeof(UnityEngine.AudioSource));
+		this.backgroundMusic = (UnityEngine.AudioSource) UnityEngine.GameObject.Find("ComputerCar1").GetComponent(typeof(UnityEngine.AudioSource));
 		// Only the touch-to-start screen and its flashing label are shown on first entry. After
 		// that, the main buttons and their labels appear straight away and the start button
 		// animation runs.
@@ -342,8 +339,7 @@ public class firstscreenbuttonlistner : UnityEngine.MonoBehaviour
 			// deactivateLevelButton greys out the locked ones.
 			for (int i = 0; i < this.levelallowed.Length; i++)
 			{
-				int result;
-				result = UnityEngine.PlayerPrefs.GetInt(firstscreenbuttonlistner.levelnamearray[i], 0);
+				int result = UnityEngine.PlayerPrefs.GetInt(firstscreenbuttonlistner.levelnamearray[i], 0);
 				if (result == 1)
 				this.levelallowed[i] = true;
 				else
