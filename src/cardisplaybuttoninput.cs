@@ -23,16 +23,16 @@ public class cardisplaybuttoninput : MonoBehaviour
     public Texture2D[] colorSelected_Textures;
     public virtual void Start()
     {
-        Color1 = ((GUITexture)(GameObject.Find("Color1").GetComponent(typeof(GUITexture))));
-        Color2 = ((GUITexture)(GameObject.Find("Color2").GetComponent(typeof(GUITexture))));
-        Color3 = ((GUITexture)(GameObject.Find("Color3").GetComponent(typeof(GUITexture))));
-        Color4 = ((GUITexture)(GameObject.Find("Color4").GetComponent(typeof(GUITexture))));
-        RaceButton = ((GUITexture)(GameObject.Find("RaceButton").GetComponent(typeof(GUITexture))));
-        BackButton = ((GUITexture)(GameObject.Find("BackButton").GetComponent(typeof(GUITexture))));
+        Color1 = (GUITexture)GameObject.Find("Color1").GetComponent(typeof(GUITexture));
+        Color2 = (GUITexture)GameObject.Find("Color2").GetComponent(typeof(GUITexture));
+        Color3 = (GUITexture)GameObject.Find("Color3").GetComponent(typeof(GUITexture));
+        Color4 = (GUITexture)GameObject.Find("Color4").GetComponent(typeof(GUITexture));
+        RaceButton = (GUITexture)GameObject.Find("RaceButton").GetComponent(typeof(GUITexture));
+        BackButton = (GUITexture)GameObject.Find("BackButton").GetComponent(typeof(GUITexture));
 		// The body and its shadow are switched to the Diffuse shader before any texture is set, so
 		// every SetTexture below targets that shader's _MainTex.
 		renderer.material.shader = Shader.Find("Diffuse");
-        carshadow = ((Transform)(GameObject.Find("car-1_shadow").GetComponent(typeof(Transform))));
+        carshadow = (Transform)GameObject.Find("car-1_shadow").GetComponent(typeof(Transform));
 		carshadow.renderer.material.shader = Shader.Find("Diffuse");
         // White is applied first so the car and shadow always have a texture, even when
         // selectedColor matches none of the four branches.
@@ -75,10 +75,7 @@ public class cardisplaybuttoninput : MonoBehaviour
         }
         // Only the iPad model gets the fixed pixel layout; other devices keep the insets set in
         // the scene.
-        if (!(iPhoneSettings.model == "iPad"))
-        {
-        }
-        else
+        if (iPhoneSettings.model == "iPad")
         {
             setButtonPositionsForIpad();
         }
@@ -98,8 +95,7 @@ public class cardisplaybuttoninput : MonoBehaviour
     }
     public virtual void Update()
     {
-        int count = Input.touchCount;
-        if (count > 0)
+        if (Input.touchCount > 0)
         {
         // Only the first touch is read, and only on the frame it begins, so holding or dragging a
         // finger never changes the selection.

@@ -34,9 +34,9 @@ public class controlbuttons : MonoBehaviour
   
     public virtual void Start()
     {
-        reversebutton = ((GUITexture)(GameObject.Find("reversebutton").GetComponent(typeof(GUITexture))));
-        leftbutton = ((GUITexture)(GameObject.Find("leftbutton").GetComponent(typeof(GUITexture))));
-        rightbutton = ((GUITexture)(GameObject.Find("rightbutton").GetComponent(typeof(GUITexture))));
+        reversebutton = (GUITexture)GameObject.Find("reversebutton").GetComponent(typeof(GUITexture));
+        leftbutton = (GUITexture)GameObject.Find("leftbutton").GetComponent(typeof(GUITexture));
+        rightbutton = (GUITexture)GameObject.Find("rightbutton").GetComponent(typeof(GUITexture));
     }
     /// <summary>
     /// A 0.05 s grace period: steering resets to zero only if no left or right touch has cleared
@@ -117,9 +117,7 @@ public class controlbuttons : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool boolTrue = true;
-        int count = Input.touchCount;
-        if (count > 0)
+        if (Input.touchCount > 0)
         {
             // Every active touch is handled, so steering and reverse can be pressed at the same
             // time.
@@ -128,7 +126,7 @@ public class controlbuttons : MonoBehaviour
                 Touch touch = Input.GetTouch(i);
                 // Reverse takes priority: a touch over it is never tested against the steering
                 // buttons.
-                if (reversebutton.HitTest(touch.position) && (reversebutton.enabled == boolTrue))
+                if (reversebutton.HitTest(touch.position) && reversebutton.enabled)
                 {
                     if (touch.phase == TouchPhase.Began && checkOnceAgain)
                     {
@@ -158,7 +156,7 @@ public class controlbuttons : MonoBehaviour
                 }
                 else
                 {
-                    if (leftbutton.HitTest(touch.position) && (leftbutton.enabled == boolTrue))
+                    if (leftbutton.HitTest(touch.position) && leftbutton.enabled)
                     {
                         if (touch.phase == TouchPhase.Began)
                         {
@@ -197,7 +195,7 @@ public class controlbuttons : MonoBehaviour
                     }
                     else
                     {
-                        if (rightbutton.HitTest(touch.position) && (rightbutton.enabled == boolTrue))
+                        if (rightbutton.HitTest(touch.position) && rightbutton.enabled)
                         {
                             if (touch.phase == TouchPhase.Began)
                             {
