@@ -86,10 +86,9 @@ public class buttoninput : MonoBehaviour
         Constant_Init.pRelativeWaypointPosition = 0;
         Constant_Init.cCRelativeWaypointPosition = new int[4];
         Constant_Init.cPlayerCheckpointCrossed = new int[4];
-        // doSomeStuff sets 0 when "go" appears. Update treats 1 as a win and 2 as a loss.
+        // countdown sets 0 when "go" appears. Update treats 1 as a win and 2 as a loss.
         Constant_Init.gameState = -1;
         Constant_Init.gamePaused = false;
-        return;
     }
 
     public void Start()
@@ -101,15 +100,15 @@ public class buttoninput : MonoBehaviour
 
         // -1 means no language has been saved yet, so the system language is used. Otherwise the
         // stored index is used.
-        int temp = PlayerPrefs.GetInt("SelectedLang", -1);
-        print("Selected Lang int =" + temp);
-        if (temp == -1)
+        int savedLang = PlayerPrefs.GetInt("SelectedLang", -1);
+        print("Selected Lang int =" + savedLang);
+        if (savedLang == -1)
         {
             Constant_Strings.setSystemLanguage();
         }
         else
         {
-            Constant_Init.selectedLang = temp;
+            Constant_Init.selectedLang = savedLang;
         }
         // Must run before setLabelText, which reads the Constant_Strings fields that this call
         // fills in.
@@ -208,7 +207,7 @@ public class buttoninput : MonoBehaviour
         ButtonAudio.rolloffMode = AudioRolloffMode.Linear;
 
         // On an exact "iPad" model match, the inset and offset values below replace those from the
-        // scene. This must happen before line 201 reads the track bar height.
+        // scene. This must happen before the track bar height is read below.
         if (iPhoneSettings.model == "iPad")
         {
             isipadMode = true;
@@ -220,7 +219,6 @@ public class buttoninput : MonoBehaviour
         // Track length is the bar height minus 1/25 of it, with the result truncated. Example: the
         // iPad height 748 gives 748 - 29.92 = 718.08, so the value is 718.
         Constant_Init.positiontrackerlength = (int)(PositionTrackBar.pixelInset.height - PositionTrackBar.pixelInset.height/25);
-        return;
     }
 
     /// <summary>
@@ -325,8 +323,6 @@ public class buttoninput : MonoBehaviour
         TOUCHTOSTART_TEXT.pixelOffset = new Vector2(470, 70);
         WINNER_TEXT.pixelOffset = new Vector2(590, 460);
         PLACE_TEXT.pixelOffset = new Vector2(590, 300);
-
-        return;
     }
 
     /// <summary>
@@ -336,12 +332,11 @@ public class buttoninput : MonoBehaviour
     /// </summary>
     public void Update()
     {
-        var x = Input.touchCount;
-        if (x > 0)
+        if (Input.touchCount > 0)
         {
-            for (int y = 0; y < Input.touchCount; y++)
+            for (int i = 0; i < Input.touchCount; i++)
             {
-                Touch touch = Input.GetTouch(y);
+                Touch touch = Input.GetTouch(i);
                 if (touch.phase == TouchPhase.Began)
                 {
                     // Nitro is checked as a separate if, so the same touch can also reach the menu
@@ -494,7 +489,7 @@ public class buttoninput : MonoBehaviour
                             smoothFollow.enabled = true;
 
                             flag = false;
-                            StartCoroutine_Auto(doSomeStuff());
+                            StartCoroutine_Auto(countdown());
 
                         }
 
@@ -585,8 +580,6 @@ public class buttoninput : MonoBehaviour
             paused_title.enabled = false;
             PAUSEDTITLE_TEXT.enabled = false;
         }
-
-        return;
     }
 
     /// <summary>
@@ -634,7 +627,7 @@ public class buttoninput : MonoBehaviour
     /// Countdown showing 1, 2, 3, go, lasting 2 + 2 + 1 + 1 = 6 seconds. Racing starts (gameState
     /// 0) when "go" appears, 5 seconds in. The last second only keeps "go" on screen.
     /// </summary>
-    public System.Collections.IEnumerator doSomeStuff()
+    public System.Collections.IEnumerator countdown()
     {
         LevelStartButton.enabled = false;
         TOUCHTOSTART_TEXT.enabled = false;
@@ -663,6 +656,5 @@ public class buttoninput : MonoBehaviour
         if (Input.deviceOrientation == DeviceOrientation.LandscapeRight && Screen.orientation != ScreenOrientation.LandscapeRight)
             Screen.orientation = ScreenOrientation.LandscapeRight;
         
-        return;
     }
 }
