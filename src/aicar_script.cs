@@ -161,14 +161,14 @@ public class aicar_script : MonoBehaviour
 			}
       }else{
 		// The target is taken at the car's own height so only the horizontal offset counts.
-		Vector3 x_not_fixed = transform.InverseTransformPoint(new Vector3(waypoints[currentWaypoint].position.x, transform.position.y, waypoints[currentWaypoint].position.z));
+		Vector3 relativeWaypointPosition = transform.InverseTransformPoint(new Vector3(waypoints[currentWaypoint].position.x, transform.position.y, waypoints[currentWaypoint].position.z));
 		
-		inputSteer =  x_not_fixed.x / x_not_fixed.magnitude;
+		inputSteer =  relativeWaypointPosition.x / relativeWaypointPosition.magnitude;
 		
 		// On sharp turns torque drops; nearly stopped in gear 0 or 1, the car faces the waypoint
 		// directly.
 		if(Mathf.Abs(inputSteer) < 0.7f)
-			inputTorque =  (x_not_fixed.z / x_not_fixed.magnitude) - Mathf.Abs(inputSteer);
+			inputTorque =  (relativeWaypointPosition.z / relativeWaypointPosition.magnitude) - Mathf.Abs(inputSteer);
 		else{
 			inputTorque = 0.1f; 
 			if((CurrentGear == 0 || CurrentGear == 1 ) && EngineRPM < 100){
@@ -179,10 +179,10 @@ public class aicar_script : MonoBehaviour
 			
 		}
 		
-		updateRelativeWayPointPosition(x_not_fixed.magnitude);
+		updateRelativeWayPointPosition(relativeWaypointPosition.magnitude);
 		// Within 20 units the waypoint counts as reached; the crossing is counted before the index
 		// wraps.
-		if( x_not_fixed.magnitude < 20 )
+		if( relativeWaypointPosition.magnitude < 20 )
 		{
 			currentWaypoint ++;
 			updatePositions();

@@ -117,20 +117,20 @@ public class aicar_script_for_firstscreen : MonoBehaviour
 	
 	public virtual void NavigateTowardsWaypoint () {
 		// The target is taken at the car's own height so only the horizontal offset counts.
-		Vector3 x_not_fixed = transform.InverseTransformPoint(new Vector3(waypoints[currentWaypoint].position.x, transform.position.y, waypoints[currentWaypoint].position.z));
+		Vector3 relativeWaypointPosition = transform.InverseTransformPoint(new Vector3(waypoints[currentWaypoint].position.x, transform.position.y, waypoints[currentWaypoint].position.z));
 		
-		inputSteer =  x_not_fixed.x / x_not_fixed.magnitude;
+		inputSteer =  relativeWaypointPosition.x / relativeWaypointPosition.magnitude;
 		
 		// Beyond half-sideways steering, torque is cut to zero.
 		if(Mathf.Abs(inputSteer) < 0.5f)
-			inputTorque =  (x_not_fixed.z / x_not_fixed.magnitude) - Mathf.Abs(inputSteer);
+			inputTorque =  (relativeWaypointPosition.z / relativeWaypointPosition.magnitude) - Mathf.Abs(inputSteer);
 		else
 			inputTorque = 0; 
 		
-		updateRelativeWayPointPosition(x_not_fixed.magnitude);
+		updateRelativeWayPointPosition(relativeWaypointPosition.magnitude);
 		
 		// Crossings grow with no lap limit; the index wraps back to the first waypoint.
-		if( x_not_fixed.magnitude < 20 )
+		if( relativeWaypointPosition.magnitude < 20 )
 		{
 			currentWaypoint ++;
 			updatePositions();
