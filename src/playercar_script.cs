@@ -127,7 +127,7 @@ public class playercar_script : MonoBehaviour
 		FrontRightWheel.motorTorque =  EngineTorque / GearRatio[CurrentGear] * Constant_Init.inputxacceleration;
 		// rpm × 2πr / 60 gives m/s, and × 3.6 gives km/h. For example, 500 rpm with r = 0.4 is
 		// about 75 km/h.
-		int speed = (int)((FrontLeftWheel.rpm +FrontRightWheel.rpm)/2*2*3.1415927f*FrontRightWheel.radius/60*3.6f);
+		int speed = (int)((FrontLeftWheel.rpm +FrontRightWheel.rpm)/2*2*Mathf.PI*FrontRightWheel.radius/60*3.6f);
 		FrontLeftWheel.steerAngle = 40 * Constant_Init.inputYacceleration;
 		FrontRightWheel.steerAngle = 40 * Constant_Init.inputYacceleration;
 		speedlabel.text = Constant_Strings.SPEED + ": "+speed+" "+Constant_Strings.KM_HR;
@@ -147,9 +147,8 @@ public class playercar_script : MonoBehaviour
 	
 	
 	
-	public void setAngularDrag(object speedValue1)
+	public void setAngularDrag(float speed)
 	{
-		float speed = System.Convert.ToSingle(speedValue1);
 		if(speed < 50)
 			rigidbody.angularDrag = 1.0f; 
 		else if(speed < 100)
@@ -168,27 +167,27 @@ public class playercar_script : MonoBehaviour
 		// none does, the gear stays.
 		if (EngineRPM >= MaxEngineRPM) {
 			AppropriateGear = CurrentGear;
-			for (int i = 0; i < (GearRatio.Length); i = i+1) {
+			for (int i = 0; i < GearRatio.Length; i++) {
 				if (FrontLeftWheel.rpm * GearRatio [i] < MaxEngineRPM) {
 					AppropriateGear = i;
 					break;	
 				}
 			}
-			CurrentGear = (int)AppropriateGear;
+			CurrentGear = AppropriateGear;
 		}
 		if (EngineRPM <= MinEngineRPM) {
 			AppropriateGear = CurrentGear;
 			
 			// On downshift, the scan runs from the last ratio down. If no ratio lifts rpm above
 			// the minimum, the gear stays.
-			for (int j = (GearRatio.Length)-1; j >= 0; j = j-1) {
+			for (int j = GearRatio.Length-1; j >= 0; j--) {
 				if (FrontLeftWheel.rpm * GearRatio [j] >  MinEngineRPM) {
 					AppropriateGear = j;
 					break;	
 				}
 			}
 			
-			CurrentGear = (int)AppropriateGear;
+			CurrentGear = AppropriateGear;
 		}
 		
 	}

@@ -48,7 +48,7 @@ public class positiontracker : MonoBehaviour
 		updatePositionTraker(4,Constant_Init.playerCheckpointCrossed);
 	}
 	
-	public virtual void updatePositionTraker(object carNumber, object checkpointCrossed)
+	public virtual void updatePositionTraker(int carNumber, int checkpointCrossed)
     {
     	// Keeps a zero waypoint count out of the divisor.
     	if(Constant_Init.wayPointCount == 0){
@@ -56,11 +56,11 @@ public class positiontracker : MonoBehaviour
     	}
     	// Offset is the bar length times progress: 200 px, 15 of 3 laps × 10 waypoints gives 100,
     	// then 107.
-    	var move_px = Convert.ToInt32((Constant_Init.positiontrackerlength*Convert.ToInt32(checkpointCrossed))/(Constant_Init.noOfLaps*Constant_Init.wayPointCount));
+    	var move_px = (Constant_Init.positiontrackerlength*checkpointCrossed)/(Constant_Init.noOfLaps*Constant_Init.wayPointCount);
     	move_px = move_px+7;
-    	var monkey = CarColor[Convert.ToInt32(carNumber)];
-    	Rect inset = monkey.pixelInset;
+    	var marker = CarColor[carNumber];
+    	Rect inset = marker.pixelInset;
     	inset.y = move_px;
-    	monkey.pixelInset = inset;
+    	marker.pixelInset = inset;
     }
 }
