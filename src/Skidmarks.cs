@@ -4,13 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Skidmarks : MonoBehaviour
 {
-	/// <summary>
-	/// Unity creates components itself, so a constructor is not a place for setup logic.
-	/// </summary>
-	public Skidmarks()
-	{
-	}
-
 	public virtual void Main()
 	{
 	}

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class SoundToggler : MonoBehaviour
 {
-	public SoundToggler()
-	{
-	}
-
 	public virtual void Main()
 	{
 	}
