@@ -141,11 +141,11 @@ public class aicar_script : MonoBehaviour
 	public virtual void GetWaypoints () {
 		// The result includes the container itself, hence the skip; hierarchy order sets the
 		// route.
-		Transform[] t = waypointContainer.GetComponentsInChildren<Transform>();
+		Transform[] children = waypointContainer.GetComponentsInChildren<Transform>();
 		waypoints = new List<Transform>();
-		foreach (Transform i in t)
+		foreach (Transform child in children)
 		{
-			if (i != waypointContainer.transform) waypoints.Add(i);
+			if (child != waypointContainer.transform) waypoints.Add(child);
 		}
 	}
 	
